@@ -5,6 +5,7 @@ using Xunit;
 
 namespace WoodGlossaryApp.Tests
 {
+    [Collection("App")]
     public class AppTests
     {
         [Fact]

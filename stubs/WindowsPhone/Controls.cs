@@ -34,5 +34,11 @@ namespace System.Windows.Controls
     public class Button : FrameworkElement
     {
         public event RoutedEventHandler Click;
+
+        // What a tap on the button does.
+        public void OnClick()
+        {
+            Click?.Invoke(this, new RoutedEventArgs());
+        }
     }
 }
