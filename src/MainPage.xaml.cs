@@ -18,19 +18,19 @@ namespace WoodGlossaryApp
             /// Copies both fields, so later assigning either field on the copy leaves the source
             /// entry unchanged. A null argument throws NullReferenceException.
             /// </summary>
-            public Glossary(Glossary previousPerson)
+            public Glossary(Glossary source)
             {
-                Search = previousPerson.Search;
-                Description = previousPerson.Description;
+                Search = source.Search;
+                Description = source.Description;
             }
 
             /// <summary>
-            /// g becomes the matched and displayed term, and name becomes the definition text.
+            /// search becomes the matched and displayed term, and description the definition text.
             /// </summary>
-            public Glossary(string g, string name)
+            public Glossary(string search, string description)
             {
-                Search = g;
-                Description = name;
+                Search = search;
+                Description = description;
             }
             /// <summary>
             /// Must not be null, because both lookups call ToLower on it. If two terms differ only
