@@ -204,9 +204,9 @@ namespace WoodGlossaryApp
             // Length - 1. For example, with 100 entries, 1234567 gives index 67.
             int i = R.Next();
             // This throws DivideByZeroException if the array is empty.
-            var item = i % WoodGlossary.Length;
-            // On an array this is the same as WoodGlossary[item].
-            var s = WoodGlossary.ElementAt(item);
+            var index = i % WoodGlossary.Length;
+            // On an array this is the same as WoodGlossary[index].
+            var s = WoodGlossary.ElementAt(index);
             ResultBox.Text = s.Search + ":" + s.Description;
         }
    }
