@@ -182,9 +182,7 @@ namespace WoodGlossaryApp
             {
                 // Both sides are lowered with the same current culture, so they compare
                 // consistently under any locale.
-                string gs = s.Search.ToLower();
-                string find = tofind.ToLower();
-                if (gs.Equals(find))
+                if (s.Search.ToLower().Equals(tofind.ToLower()))
                 {
                     // Shows the term as stored, not as typed. Typing "DADO" shows "Dado: a slot
                     // made across the grain."
@@ -202,9 +200,8 @@ namespace WoodGlossaryApp
         {
             // Next() is never negative, so the remainder below is always a valid index from 0 to
             // Length - 1. For example, with 100 entries, 1234567 gives index 67.
-            int i = R.Next();
             // This throws DivideByZeroException if the array is empty.
-            var index = i % WoodGlossary.Length;
+            var index = R.Next() % WoodGlossary.Length;
             // On an array this is the same as WoodGlossary[index].
             var s = WoodGlossary.ElementAt(index);
             ResultBox.Text = s.Search + ":" + s.Description;
