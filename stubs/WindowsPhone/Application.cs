@@ -54,12 +54,12 @@ namespace System.Windows
                     scope.Names[attribute.Value] = target;
                 if (attribute.Name.Namespace != XNamespace.None)
                     continue;
-                EventInfo handled = target.GetType().GetEvent(attribute.Name.LocalName);
+                EventInfo eventInfo = target.GetType().GetEvent(attribute.Name.LocalName);
                 PropertyInfo property = target.GetType().GetProperty(attribute.Name.LocalName);
-                if (handled != null)
+                if (eventInfo != null)
                 {
                     MethodInfo handler = component.GetType().GetMethod(attribute.Value, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                    handled.AddEventHandler(target, Delegate.CreateDelegate(handled.EventHandlerType, component, handler));
+                    eventInfo.AddEventHandler(target, Delegate.CreateDelegate(eventInfo.EventHandlerType, component, handler));
                 }
                 else if (property != null && property.CanWrite)
                     property.SetValue(target, Convert.ChangeType(attribute.Value, property.PropertyType, CultureInfo.InvariantCulture));
